@@ -71,8 +71,8 @@ namespace klientMesic
 
         public void Precti(string plusUrl)
         {
-            // After a final reply no request is sent again, so later timer ticks and engine
-            // commands do nothing.
+            // After a final reply or a bad URL no request is sent again, so later timer ticks and
+            // engine commands do nothing.
             if (konec == false)
             {
                 HttpWebRequest pozadavek = null;
@@ -89,6 +89,7 @@ namespace klientMesic
                     }
                     catch (Exception e)
                     {
+                        konec = true;
                         MessageBox.Show("Špatná URL: " + e.Message + url + plusUrl);
                         return;
                     }

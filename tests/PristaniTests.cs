@@ -98,5 +98,15 @@ namespace klientMesic.Tests
             Assert.Empty(zpravy);
             Assert.Equal(190f, prist.y);
         }
+
+        [Fact]
+        public void SpatnaAdresaUkonciPristani()
+        {
+            Pristani prist = null;
+            List<string> zpravy = Zpravy(() => prist = new Pristani("a b", new PictureBox(), false));
+            Assert.Single(zpravy);
+            Assert.StartsWith("Špatná URL", zpravy[0]);
+            Assert.Empty(Zpravy(prist.Pohyb));
+        }
     }
 }
