@@ -29,7 +29,8 @@ namespace klientMesic.Tests
 
         /// <summary>
         /// Runs the job and returns the text of every message box it showed, closing each one from
-        /// a timer that ticks inside the box's modal loop.
+        /// a timer that ticks inside the box's modal loop. Mono's message box is a form that keeps its
+        /// text in the private field msgbox_text.
         /// </summary>
         static List<string> Zpravy(Action akce)
         {
@@ -37,7 +38,7 @@ namespace klientMesic.Tests
             Timer casovac = new Timer { Interval = 20 };
             casovac.Tick += (s, e) =>
             {
-                foreach (Form okno in new List<Form>(Application.OpenForms.Cast<Form>()))
+                foreach (Form okno in Application.OpenForms.Cast<Form>().ToList())
                 {
                     zpravy.Add((string)okno.GetType().GetField("msgbox_text",
                         BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno));
