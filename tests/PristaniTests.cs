@@ -29,8 +29,8 @@ namespace klientMesic.Tests
 
         /// <summary>
         /// Runs the job and returns the text of every message box it showed, closing each one from
-        /// a timer that ticks inside the box's modal loop. Mono's message box is a form that keeps its
-        /// text in the private field msgbox_text.
+        /// a timer that ticks inside the box's modal loop. Mono's message box is a form that keeps
+        /// its text in the private field msgbox_text.
         /// </summary>
         static List<string> Zpravy(Action akce)
         {
