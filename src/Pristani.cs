@@ -179,8 +179,10 @@ namespace klientMesic
                     (int)(this.velikostModulu * meritko));
                 // The image path is relative to the working directory. If loading fails, the catch
                 // below swallows the error and nothing is drawn for that frame, not even the pad.
-                Image img1 = Image.FromFile(@"modul.png");
-                g.DrawImage(img1, drawRect);
+                using (Image img1 = Image.FromFile(@"modul.png"))
+                {
+                    g.DrawImage(img1, drawRect);
+                }
 
                 // Pristavaci plocha
                 Rectangle pristavaciPlocha = new Rectangle((int)(this.l * meritko),
