@@ -71,8 +71,8 @@ namespace klientMesic
 
         public void Precti(string plusUrl)
         {
-            // After a final reply or a bad URL no request is sent again, so later timer ticks and
-            // engine commands do nothing.
+            // After a final reply, a bad URL or a server that can't be reached no request is sent
+            // again, so later timer ticks and engine commands do nothing.
             if (konec == false)
             {
                 HttpWebRequest pozadavek = null;
@@ -95,9 +95,19 @@ namespace klientMesic
                     }
 
                 }
-                // Runs on the UI thread, so the form waits for every reply; exceptions from
-                // GetResponse are not caught here.
-                HttpWebResponse odpoved = (HttpWebResponse)pozadavek.GetResponse();
+                // Runs on the UI thread, so the form waits for every reply. A server that can't be
+                // reached ends the landing like a bad URL.
+                HttpWebResponse odpoved;
+                try
+                {
+                    odpoved = (HttpWebResponse)pozadavek.GetResponse();
+                }
+                catch (WebException e)
+                {
+                    konec = true;
+                    MessageBox.Show("Chyba spojení: " + e.Message + " " + url + plusUrl);
+                    return;
+                }
                 using (StreamReader sr = new StreamReader(
                     odpoved.GetResponseStream()))
                 {

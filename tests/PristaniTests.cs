@@ -108,6 +108,11 @@ namespace klientMesic.Tests
             Assert.Single(zpravy);
             Assert.StartsWith("Špatná URL", zpravy[0]);
             Assert.Empty(Zpravy(prist.Pohyb));
+
+            // Nothing listens on port 1, so the connection is refused.
+            zpravy = Zpravy(() => prist = new Pristani("http://localhost:1", new PictureBox(), false));
+            Assert.Single(zpravy);
+            Assert.Empty(Zpravy(prist.Pohyb));
         }
     }
 }
