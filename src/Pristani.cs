@@ -115,20 +115,20 @@ namespace klientMesic
                     // use the same layout, so ID is parsed again on every tick.
                     for (int i = 0; i < pocetRadku; i++)
                     {
-                        string prect = sr.ReadLine();
+                        string radek = sr.ReadLine();
                         // cteni se muze zastavit kdykoliv v ruznych stavech
-                        if (prect == "Zdar!" || prect == "Krach!")
+                        if (radek == "Zdar!" || radek == "Krach!")
                         {
                             // Set before the message box so nothing more is requested; fields not
                             // yet read keep their previous values.
                             konec = true;
-                            if (prect == "Zdar!")
+                            if (radek == "Zdar!")
                             {
-                                MessageBox.Show("Přistání bylo úspěšné", prect);
+                                MessageBox.Show("Přistání bylo úspěšné", radek);
                             }
                             else
                             {
-                                MessageBox.Show("Přistání bylo neúspěšné", prect);
+                                MessageBox.Show("Přistání bylo neúspěšné", radek);
                             }
                             break; // konec zaciklani pro dany pozadavek
                         }
@@ -137,30 +137,30 @@ namespace klientMesic
                             // System.Globalization.CultureInfo.InvariantCulture.NumberFormat znamena cislo s .
 
                             case 0:
-                                ID = int.Parse(prect);
+                                ID = int.Parse(radek);
                                 break;
                             case 1:
                                 // Pair line "x y", e.g. "12.5 180" gives x = 12.5 and y = 180. A
                                 // line with only one value throws on index [1].
-                                x = float.Parse(prect.Split(' ')[0],
+                                x = float.Parse(radek.Split(' ')[0],
                                     System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-                                y = float.Parse(prect.Split(' ')[1],
+                                y = float.Parse(radek.Split(' ')[1],
                                     System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                                 break;
                             case 2:
-                                vx = float.Parse(prect.Split(' ')[0],
+                                vx = float.Parse(radek.Split(' ')[0],
                                     System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-                                vy = float.Parse(prect.Split(' ')[1],
+                                vy = float.Parse(radek.Split(' ')[1],
                                     System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                                 break;
                             case 3:
-                                p = float.Parse(prect,
+                                p = float.Parse(radek,
                                     System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                                 break;
                             case 4:
-                                l = float.Parse(prect.Split(' ')[0],
+                                l = float.Parse(radek.Split(' ')[0],
                                     System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-                                r = float.Parse(prect.Split(' ')[1],
+                                r = float.Parse(radek.Split(' ')[1],
                                     System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                                 break;
                         }
