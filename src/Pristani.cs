@@ -189,9 +189,9 @@ namespace klientMesic
                     (int)(this.velikostModulu * meritko));
                 // The image path is relative to the working directory. If loading fails, the catch
                 // below swallows the error and nothing is drawn for that frame, not even the pad.
-                using (Image img1 = Image.FromFile(@"modul.png"))
+                using (Image modul = Image.FromFile(@"modul.png"))
                 {
-                    g.DrawImage(img1, drawRect);
+                    g.DrawImage(modul, drawRect);
                 }
 
                 // Pristavaci plocha
