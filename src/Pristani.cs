@@ -196,7 +196,7 @@ namespace klientMesic
 
                 // Pristavaci plocha
                 Rectangle pristavaciPlocha = new Rectangle((int)(this.l * meritko),
-                    (int)((this.vyska) * meritko + this.velikostModulu / 2 * meritko),
+                    (int)(this.vyska * meritko + this.velikostModulu / 2 * meritko),
                     (int)((this.r - this.l) * meritko),
                     (int)(2 * meritko));
                 // The pad is at screen y 200*2 + 10*2 = 420 and is 4 px high. For example, l = 100
@@ -231,13 +231,13 @@ namespace klientMesic
         /// </summary>
         public bool UspesnePristani()
         {
-                if ((this.y == 10) && (this.x - (10) >= this.l) &&
-                    (this.x + (10) <= this.r) &&
-                    (Math.Abs(this.vx) <= 5) &&
-                    (Math.Abs(this.vy) <= 5))
-                {
-                    return true;
-                }
+            if ((this.y == 10) && (this.x - 10 >= this.l) &&
+                (this.x + 10 <= this.r) &&
+                (Math.Abs(this.vx) <= 5) &&
+                (Math.Abs(this.vy) <= 5))
+            {
+                return true;
+            }
             return false;
         }
 
